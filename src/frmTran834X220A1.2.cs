@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using EDIFrameworkNet;
+using Edidev.FrameworkEDIx64;
 
 namespace cSharp_Tran834
 {
