@@ -73,48 +73,57 @@ namespace cSharp_Tran834
             if(txtEdiFile.Text.Trim().Length > 0)
             {
                 ediDocument oDocument = null;
+                ediSchemas oSchemas = null;
+                ediSchema oSchema = null;
+                ediWarnings oWarnings = null;
                 var sSeffolder = System.Configuration.ConfigurationManager.AppSettings["Seffolder"];
                 var sSeffile   = System.Configuration.ConfigurationManager.AppSettings["SefFile"];
                 Cursor = Cursors.WaitCursor;
-                label2.Text = "Please wait.  Validating EDI file...";
-                label2.Refresh();
-                oDocument = new ediDocument();
-                ediSchemas oSchemas = oDocument.GetSchemas();
-                oSchemas.EnableStandardReference = false;
-                oDocument.CursorType = DocumentCursorTypeConstants.Cursor_ForwardOnly;
-                ediSchema oSchema = oDocument.ImportSchema(sSeffolder + sSeffile, SchemaTypeIDConstants.Schema_Standard_Exchange_Format);
-                var sIpFile = txtEdiFile.Text;
-                oDocument.LoadEdi(sIpFile);
-                for (ediDataSegment oSegment = oDocument.FirstDataSegment; oSegment != null; ediDataSegment.Set(ref oSegment, oSegment.Next())) { }
-                ediWarnings oWarnings = oDocument.GetWarnings();
-                if (oWarnings.Count > 0)
+                try
                 {
-                    if (MessageBox.Show("Errors were found in the EDI file, which may cause the program to break or not translate properly.  Do you wish to continue? ", "Attention",
-                        System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+                    label2.Text = "Please wait.  Validating EDI file...";
+                    label2.Refresh();
+                    oDocument = new ediDocument();
+                    oSchemas = oDocument.GetSchemas();
+                    oSchemas.EnableStandardReference = false;
+                    oDocument.CursorType = DocumentCursorTypeConstants.Cursor_ForwardOnly;
+                    oSchema = oDocument.ImportSchema(sSeffolder + sSeffile, SchemaTypeIDConstants.Schema_Standard_Exchange_Format);
+                    var sIpFile = txtEdiFile.Text;
+                    oDocument.LoadEdi(sIpFile);
+                    for (ediDataSegment oSegment = oDocument.FirstDataSegment; oSegment != null; ediDataSegment.Set(ref oSegment, oSegment.Next())) { }
+                    oWarnings = oDocument.GetWarnings();
+                    if (oWarnings.Count > 0)
+                    {
+                        if (MessageBox.Show("Errors were found in the EDI file, which may cause the program to break or not translate properly.  Do you wish to continue? ", "Attention",
+                            System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+                        {
+                            label2.Text = "Translating EDI file to Database...";
+                            label2.Refresh();
+                            Proc_Translate_834X220_To_SqlDb(ref oDocument, sIpFile);
+                            MessageBox.Show("Done");
+                        }
+                        else
+                            MessageBox.Show("Bye");
+                    }
+                    else
                     {
                         label2.Text = "Translating EDI file to Database...";
                         label2.Refresh();
                         Proc_Translate_834X220_To_SqlDb(ref oDocument, sIpFile);
                         MessageBox.Show("Done");
                     }
-                    else
-                        MessageBox.Show("Bye");
                 }
-                else
+                finally
                 {
-                    label2.Text = "Translating EDI file to Database...";
+                    label2.Text = "";
                     label2.Refresh();
-                    Proc_Translate_834X220_To_SqlDb(ref oDocument, sIpFile);
-                    MessageBox.Show("Done");
-                }
-                label2.Text = "";
-                label2.Refresh();
-                Cursor = Cursors.Default;
+                    Cursor = Cursors.Default;
 
-                oWarnings.Dispose();
-                oSchema.Dispose();
-                oSchemas.Dispose();
-                oDocument.Dispose();
+                    oWarnings?.Dispose();
+                    oSchema?.Dispose();
+                    oSchemas?.Dispose();
+                    oDocument?.Dispose();
+                }
 
             }
         }
@@ -174,10 +183,10 @@ namespace cSharp_Tran834
                     if (sPrevFile != "") File.Delete(sEdiDir + sPrevFile);
                     sPrevFile = sFilename;
                 }
-                oSchemas.Dispose();
-                oDocument.Dispose();
                 if (sPrevFile != "") File.Delete(sEdiDir + sPrevFile);
             }
+            oSchemas.Dispose();
+            oDocument.Dispose();
 
             label1.Text = " ";
             label1.Refresh();

@@ -69,98 +69,101 @@ namespace cSharp_Tran834
 			string sPath = System.AppDomain.CurrentDomain.BaseDirectory;
 
 			// Opening the connection first lets every Fill below reuse it. Fill leaves an
-			// already-open connection open, so the Close at the end is required.
+			// already-open connection open, so the Close in finally is required.
 			SqlConnection cnn = new SqlConnection(sConnection);
 			cnn.Open();
+			try
+			{
+				// Using select * means the grid columns follow whatever columns the table has, since
+				// the grids generate their columns from the bound table.
+				SqlDataAdapter oSQLINT = new SqlDataAdapter("select * from [Interchange]", cnn);
+				DataSet dsInt = new DataSet("dsInterchange");
+				// The name given to Fill must match the one looked up in Tables. A mismatch yields
+				// null and leaves the grid empty.
+				oSQLINT.Fill(dsInt, "dsInterchange");
+				dgvInterchange.DataSource = dsInt.Tables["dsInterchange"];
+			
+				SqlDataAdapter oSQLGROUP = new SqlDataAdapter("select * from [FuncGroup]", cnn);
+				DataSet dsGroup = new DataSet("dsGroup");
+				oSQLGROUP.Fill(dsGroup, "dsGroup");
+				dgvGroup.DataSource = dsGroup.Tables["dsGroup"];
+			
+				// Table names that start with a digit must stay bracketed to parse in T-SQL.
+				SqlDataAdapter oSQLHeader = new SqlDataAdapter("select * from [834X220_Header]", cnn);
+				DataSet dsHeader = new DataSet("dsHeader");
+				oSQLHeader.Fill(dsHeader, "dsHeader");
+				dgvHeader.DataSource = dsHeader.Tables["dsHeader"];
 
-			// Using select * means the grid columns follow whatever columns the table has, since
-			// the grids generate their columns from the bound table.
-			SqlDataAdapter oSQLINT = new SqlDataAdapter("select * from [Interchange]", cnn);
-			DataSet dsInt = new DataSet("dsInterchange");
-			// The name given to Fill must match the one looked up in Tables. A mismatch yields
-			// null and leaves the grid empty.
-			oSQLINT.Fill(dsInt, "dsInterchange");
-			dgvInterchange.DataSource = dsInt.Tables["dsInterchange"];
+				SqlDataAdapter oSQLMemberDetail = new SqlDataAdapter("select * from [834X220_MemberDetail]", cnn);
+				DataSet dsMemberDetail = new DataSet("dsMemberDetail");
+				oSQLMemberDetail.Fill(dsMemberDetail, "dsMemberDetail");
+				dgvMemberDetail.DataSource = dsMemberDetail.Tables["dsMemberDetail"];
 			
-			SqlDataAdapter oSQLGROUP = new SqlDataAdapter("select * from [FuncGroup]", cnn);
-			DataSet dsGroup = new DataSet("dsGroup");
-			oSQLGROUP.Fill(dsGroup, "dsGroup");
-			dgvGroup.DataSource = dsGroup.Tables["dsGroup"];
+				SqlDataAdapter oSQLFileEffectiveDates = new SqlDataAdapter("select * from [834X220_FileEffectiveDates]", cnn);
+				DataSet dsFileEffectiveDates = new DataSet("dsFileEffectiveDates");
+				oSQLFileEffectiveDates.Fill(dsFileEffectiveDates, "dsFileEffectiveDates");
+				dgvFileEffectiveDates.DataSource = dsFileEffectiveDates.Tables["dsFileEffectiveDates"];
 			
-			// Table names that start with a digit must stay bracketed to parse in T-SQL.
-			SqlDataAdapter oSQLHeader = new SqlDataAdapter("select * from [834X220_Header]", cnn);
-			DataSet dsHeader = new DataSet("dsHeader");
-			oSQLHeader.Fill(dsHeader, "dsHeader");
-			dgvHeader.DataSource = dsHeader.Tables["dsHeader"];
+				SqlDataAdapter oSQLMemberSupplementId = new SqlDataAdapter("select * from [834X220_MemberSupplementId]", cnn);
+				DataSet dsMemberSupplementId = new DataSet("dsMemberSupplementId");
+				oSQLMemberSupplementId.Fill(dsMemberSupplementId, "dsMemberSupplementId");
+				dgvMemberSupplementId.DataSource = dsMemberSupplementId.Tables["dsMemberSupplementId"];
+			
+				SqlDataAdapter oSQLMemberLevelDates = new SqlDataAdapter("select * from [834X220_MemberLevelDates]", cnn);
+				DataSet dsMemberLevelDates = new DataSet("dsMemberLevelDates");
+				oSQLMemberLevelDates.Fill(dsMemberLevelDates, "dsMemberLevelDates");
+				dgvMemberLevelDates.DataSource = dsMemberLevelDates.Tables["dsMemberLevelDates"];
+			
+				SqlDataAdapter oSQLMemberEmployerSchool = new SqlDataAdapter("select * from [834X220_MemberEmployerSchool]", cnn);
+				DataSet dsMemberEmployerSchool = new DataSet("dsMemberEmployerSchool");
+				oSQLMemberEmployerSchool.Fill(dsMemberEmployerSchool, "dsMemberEmployerSchool");
+				dgvMemberEmployerSchool.DataSource = dsMemberEmployerSchool.Tables["dsMemberEmployerSchool"];
 
-			SqlDataAdapter oSQLMemberDetail = new SqlDataAdapter("select * from [834X220_MemberDetail]", cnn);
-			DataSet dsMemberDetail = new DataSet("dsMemberDetail");
-			oSQLMemberDetail.Fill(dsMemberDetail, "dsMemberDetail");
-			dgvMemberDetail.DataSource = dsMemberDetail.Tables["dsMemberDetail"];
+				SqlDataAdapter oSQLMemberCustodialResponsiblePerson = new SqlDataAdapter("select * from [834X220_MemberCustodialResponsiblePerson]", cnn);
+				DataSet dsMemberCustodialResponsiblePerson = new DataSet("dsMemberCustodialResponsiblePerson");
+				oSQLMemberCustodialResponsiblePerson.Fill(dsMemberCustodialResponsiblePerson, "dsMemberCustodialResponsiblePerson");
+				dgvMemberCustodialResponsiblePerson.DataSource = dsMemberCustodialResponsiblePerson.Tables["dsMemberCustodialResponsiblePerson"];
 			
-			SqlDataAdapter oSQLFileEffectiveDates = new SqlDataAdapter("select * from [834X220_FileEffectiveDates]", cnn);
-			DataSet dsFileEffectiveDates = new DataSet("dsFileEffectiveDates");
-			oSQLFileEffectiveDates.Fill(dsFileEffectiveDates, "dsFileEffectiveDates");
-			dgvFileEffectiveDates.DataSource = dsFileEffectiveDates.Tables["dsFileEffectiveDates"];
+				SqlDataAdapter oSQLDisabilityInfo = new SqlDataAdapter("select * from [834X220_DisabilityInfo]", cnn);
+				DataSet dsDisabilityInfo = new DataSet("dsDisabilityInfo");
+				oSQLDisabilityInfo.Fill(dsDisabilityInfo, "dsDisabilityInfo");
+				dgvDisabilityInfo.DataSource = dsDisabilityInfo.Tables["dsDisabilityInfo"];
 			
-			SqlDataAdapter oSQLMemberSupplementId = new SqlDataAdapter("select * from [834X220_MemberSupplementId]", cnn);
-			DataSet dsMemberSupplementId = new DataSet("dsMemberSupplementId");
-			oSQLMemberSupplementId.Fill(dsMemberSupplementId, "dsMemberSupplementId");
-			dgvMemberSupplementId.DataSource = dsMemberSupplementId.Tables["dsMemberSupplementId"];
+				SqlDataAdapter oSQLHealthCoverage = new SqlDataAdapter("select * from [834X220_HealthCoverage]", cnn);
+				DataSet dsHealthCoverage = new DataSet("dsHealthCoverage");
+				oSQLHealthCoverage.Fill(dsHealthCoverage, "dsHealthCoverage");
+				dgvHealthCoverage.DataSource = dsHealthCoverage.Tables["dsHealthCoverage"];
 			
-			SqlDataAdapter oSQLMemberLevelDates = new SqlDataAdapter("select * from [834X220_MemberLevelDates]", cnn);
-			DataSet dsMemberLevelDates = new DataSet("dsMemberLevelDates");
-			oSQLMemberLevelDates.Fill(dsMemberLevelDates, "dsMemberLevelDates");
-			dgvMemberLevelDates.DataSource = dsMemberLevelDates.Tables["dsMemberLevelDates"];
 			
-			SqlDataAdapter oSQLMemberEmployerSchool = new SqlDataAdapter("select * from [834X220_MemberEmployerSchool]", cnn);
-			DataSet dsMemberEmployerSchool = new DataSet("dsMemberEmployerSchool");
-			oSQLMemberEmployerSchool.Fill(dsMemberEmployerSchool, "dsMemberEmployerSchool");
-			dgvMemberEmployerSchool.DataSource = dsMemberEmployerSchool.Tables["dsMemberEmployerSchool"];
+				SqlDataAdapter oSQLIdCard = new SqlDataAdapter("select * from [834X220_IdCard]", cnn);
+				DataSet dsIdCard = new DataSet("dsIdCard");
+				oSQLIdCard.Fill(dsIdCard, "dsIdCard");
+				dgvIdCard.DataSource = dsIdCard.Tables["dsIdCard"];
+			
+				SqlDataAdapter oSQLProviderInfo = new SqlDataAdapter("select * from [834X220_ProviderInfo]", cnn);
+				DataSet dsProviderInfo = new DataSet("dsProviderInfo");
+				oSQLProviderInfo.Fill(dsProviderInfo, "dsProviderInfo");
+				dgvProviderInfo.DataSource = dsProviderInfo.Tables["dsProviderInfo"];
+			
+				SqlDataAdapter oSQLCoordinationBenefits = new SqlDataAdapter("select * from [834X220_CoordinationBenefits]", cnn);
+				DataSet dsCoordinationBenefits = new DataSet("dsCoordinationBenefits");
+				oSQLCoordinationBenefits.Fill(dsCoordinationBenefits, "dsCoordinationBenefits");
+				dgvCoordinationBenefits.DataSource = dsCoordinationBenefits.Tables["dsCoordinationBenefits"];
 
-			SqlDataAdapter oSQLMemberCustodialResponsiblePerson = new SqlDataAdapter("select * from [834X220_MemberCustodialResponsiblePerson]", cnn);
-			DataSet dsMemberCustodialResponsiblePerson = new DataSet("dsMemberCustodialResponsiblePerson");
-			oSQLMemberCustodialResponsiblePerson.Fill(dsMemberCustodialResponsiblePerson, "dsMemberCustodialResponsiblePerson");
-			dgvMemberCustodialResponsiblePerson.DataSource = dsMemberCustodialResponsiblePerson.Tables["dsMemberCustodialResponsiblePerson"];
-			
-			SqlDataAdapter oSQLDisabilityInfo = new SqlDataAdapter("select * from [834X220_DisabilityInfo]", cnn);
-			DataSet dsDisabilityInfo = new DataSet("dsDisabilityInfo");
-			oSQLDisabilityInfo.Fill(dsDisabilityInfo, "dsDisabilityInfo");
-			dgvDisabilityInfo.DataSource = dsDisabilityInfo.Tables["dsDisabilityInfo"];
-			
-			SqlDataAdapter oSQLHealthCoverage = new SqlDataAdapter("select * from [834X220_HealthCoverage]", cnn);
-			DataSet dsHealthCoverage = new DataSet("dsHealthCoverage");
-			oSQLHealthCoverage.Fill(dsHealthCoverage, "dsHealthCoverage");
-			dgvHealthCoverage.DataSource = dsHealthCoverage.Tables["dsHealthCoverage"];
-			
-			
-			SqlDataAdapter oSQLIdCard = new SqlDataAdapter("select * from [834X220_IdCard]", cnn);
-			DataSet dsIdCard = new DataSet("dsIdCard");
-			oSQLIdCard.Fill(dsIdCard, "dsIdCard");
-			dgvIdCard.DataSource = dsIdCard.Tables["dsIdCard"];
-			
-			SqlDataAdapter oSQLProviderInfo = new SqlDataAdapter("select * from [834X220_ProviderInfo]", cnn);
-			DataSet dsProviderInfo = new DataSet("dsProviderInfo");
-			oSQLProviderInfo.Fill(dsProviderInfo, "dsProviderInfo");
-			dgvProviderInfo.DataSource = dsProviderInfo.Tables["dsProviderInfo"];
-			
-			SqlDataAdapter oSQLCoordinationBenefits = new SqlDataAdapter("select * from [834X220_CoordinationBenefits]", cnn);
-			DataSet dsCoordinationBenefits = new DataSet("dsCoordinationBenefits");
-			oSQLCoordinationBenefits.Fill(dsCoordinationBenefits, "dsCoordinationBenefits");
-			dgvCoordinationBenefits.DataSource = dsCoordinationBenefits.Tables["dsCoordinationBenefits"];
+				SqlDataAdapter oSQLCOB_RelatedEntity = new SqlDataAdapter("select * from [834X220_COB_RelatedEntity]", cnn);
+				DataSet dsCOB_RelatedEntity = new DataSet("dsCOB_RelatedEntity");
+				oSQLCOB_RelatedEntity.Fill(dsCOB_RelatedEntity, "dsCOB_RelatedEntity");
+				dgvCOB_RelatedEntity.DataSource = dsCOB_RelatedEntity.Tables["dsCOB_RelatedEntity"];
 
-			SqlDataAdapter oSQLCOB_RelatedEntity = new SqlDataAdapter("select * from [834X220_COB_RelatedEntity]", cnn);
-			DataSet dsCOB_RelatedEntity = new DataSet("dsCOB_RelatedEntity");
-			oSQLCOB_RelatedEntity.Fill(dsCOB_RelatedEntity, "dsCOB_RelatedEntity");
-			dgvCOB_RelatedEntity.DataSource = dsCOB_RelatedEntity.Tables["dsCOB_RelatedEntity"];
-
-			SqlDataAdapter oSQLMemberReportingCategories = new SqlDataAdapter("select * from [834X220_MemberReportingCategories]", cnn);
-			DataSet dsMemberReportingCategories = new DataSet("dsMemberReportingCategories");
-			oSQLMemberReportingCategories.Fill(dsMemberReportingCategories, "dsMemberReportingCategories");
-			dgvMemberReportingCategories.DataSource = dsMemberReportingCategories.Tables["dsMemberReportingCategories"];
-			
-			
-			cnn.Close();
+				SqlDataAdapter oSQLMemberReportingCategories = new SqlDataAdapter("select * from [834X220_MemberReportingCategories]", cnn);
+				DataSet dsMemberReportingCategories = new DataSet("dsMemberReportingCategories");
+				oSQLMemberReportingCategories.Fill(dsMemberReportingCategories, "dsMemberReportingCategories");
+				dgvMemberReportingCategories.DataSource = dsMemberReportingCategories.Tables["dsMemberReportingCategories"];
+			}
+			finally
+			{
+				cnn.Close();
+			}
 			
 		}
 
