@@ -1,9 +1,5 @@
 using System;
 using System.Windows.Forms;
-using cSharp_Tran834;
-
-using System.Data.SqlClient;
-
 
 namespace cSharp_Tran834
 {
@@ -15,15 +11,10 @@ namespace cSharp_Tran834
         [STAThread]
         private static void Main()
         {
-            
-     
             Application.EnableVisualStyles();
             // This must run before any window is created, or it throws InvalidOperationException.
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new frmTran834X220A1());
         }
-
-
-
     }
 }
