@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using System.IO;
-using System.Text.RegularExpressions;
 
 namespace cSharp_Tran834
 {
@@ -65,9 +63,6 @@ namespace cSharp_Tran834
 		/// </summary>
 		private void frmViewTables_Load(object sender, EventArgs e)
 		{
-
-			string sPath = System.AppDomain.CurrentDomain.BaseDirectory;
-
 			// Opening the connection first lets every Fill below reuse it. Fill leaves an
 			// already-open connection open, so the Close in finally is required.
 			SqlConnection cnn = new SqlConnection(sConnection);
@@ -76,16 +71,16 @@ namespace cSharp_Tran834
 			{
 				// Using select * means the grid columns follow whatever columns the table has, since
 				// the grids generate their columns from the bound table.
-				SqlDataAdapter oSQLINT = new SqlDataAdapter("select * from [Interchange]", cnn);
-				DataSet dsInt = new DataSet("dsInterchange");
+				SqlDataAdapter oSQLInterchange = new SqlDataAdapter("select * from [Interchange]", cnn);
+				DataSet dsInterchange = new DataSet("dsInterchange");
 				// The name given to Fill must match the one looked up in Tables. A mismatch yields
 				// null and leaves the grid empty.
-				oSQLINT.Fill(dsInt, "dsInterchange");
-				dgvInterchange.DataSource = dsInt.Tables["dsInterchange"];
+				oSQLInterchange.Fill(dsInterchange, "dsInterchange");
+				dgvInterchange.DataSource = dsInterchange.Tables["dsInterchange"];
 			
-				SqlDataAdapter oSQLGROUP = new SqlDataAdapter("select * from [FuncGroup]", cnn);
+				SqlDataAdapter oSQLGroup = new SqlDataAdapter("select * from [FuncGroup]", cnn);
 				DataSet dsGroup = new DataSet("dsGroup");
-				oSQLGROUP.Fill(dsGroup, "dsGroup");
+				oSQLGroup.Fill(dsGroup, "dsGroup");
 				dgvGroup.DataSource = dsGroup.Tables["dsGroup"];
 			
 				// Table names that start with a digit must stay bracketed to parse in T-SQL.
